@@ -61,8 +61,7 @@ public static class PhoneNumberFormatter
             var result = phoneNumber.Substring(indicatifDetected.Indicatif.Length);
 
             // Throw exception if the format is not valid
-            var digitCount = result.Length;
-            if (digitCount != indicatifDetected.NumberAfterIndicatif)
+            if (result.Length != indicatifDetected.NumberAfterIndicatif)
             {
                 throw new InvalidPhoneNumberFormatException("Format du numéro de téléphone invalide");
             }
